@@ -4,7 +4,7 @@ namespace chineserhyme
     /// Shared table and column names for the Chinese-named tables, plus state kept for the whole
     /// session.
     /// </summary>
-    class classGlobal
+    public class classGlobal
     {
         public static string globalComputerId;
         public static string developerGlobal;

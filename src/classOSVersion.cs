@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace chineserhyme
 {
-    class classOSVersion
+    public class classOSVersion
     {
         /// <summary>
         /// Asks WMI for processor AddressWidth; with several processors the last one read wins.

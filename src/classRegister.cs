@@ -3,7 +3,7 @@ using System.Management;
 
 namespace chineserhyme
 {
-    class classRegister
+    public class classRegister
     {
 
         /// <summary>
