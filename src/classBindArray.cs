@@ -64,8 +64,7 @@ namespace chineserhyme
         }
 
         /// <summary>
-        /// Reads column 0 as integers; Convert.ToInt16 limits each value to -32768..32767 and
-        /// throws outside that range or on non-numeric text.
+        /// Reads column 0 as integers; Convert.ToInt32 throws on non-numeric text.
         /// </summary>
         public int[] BindColumnInt(string userQuery)
         {
@@ -81,8 +80,8 @@ namespace chineserhyme
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    // A null cell becomes an empty string here, which Convert.ToInt16 rejects.
-                    userArrary[i] = Convert.ToInt16(dt.Rows[i][0].ToString());
+                    // A null cell becomes an empty string here, which Convert.ToInt32 rejects.
+                    userArrary[i] = Convert.ToInt32(dt.Rows[i][0].ToString());
                 }
             }
             if (conn.State == ConnectionState.Open)
@@ -125,8 +124,7 @@ namespace chineserhyme
             SQLiteDataAdapter da = new SQLiteDataAdapter(userQuery, conn);
             da.Fill(dt);
             string[] userArrary = new string[dt.Columns.Count];
-            // Columns exist even when no rows match, so an empty result throws at Rows[0] below.
-            if (dt.Columns.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {

@@ -16,8 +16,7 @@ namespace chineserhyme
 
         public void pinYinTable(string userRowid, string poetryAuthor)
         {
-            // Uses > rather than =, so every row with a larger rowid gets the new author.
-            string cmdStr = "UPDATE " + classGlobal.poetryTableName + " SET " + classGlobal.poetryAuthor + " =@poetryAuthor WHERE " + classGlobal.poetryTableId + " > @userRowid";
+            string cmdStr = "UPDATE " + classGlobal.poetryTableName + " SET " + classGlobal.poetryAuthor + " =@poetryAuthor WHERE " + classGlobal.poetryTableId + " = @userRowid";
             classExecSQLComm excedMM = new classExecSQLComm();
             excedMM.execSqlCommand(cmdStr,
                 new SQLiteParameter("@poetryAuthor", poetryAuthor),

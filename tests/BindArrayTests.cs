@@ -27,16 +27,23 @@ namespace tests
         }
 
         [Fact]
-        public void BindColumnIntReadsTones()
+        public void BindColumnIntReadsTonesAndLargeRowids()
         {
-            Assert.Equal(new[] { 1, 1, 2 }, new classBindArray().BindColumnInt("SELECT 声调 FROM " + classGlobal.rhymeTableName + " ORDER BY rowid"));
+            new classExecSQLComm().execSqlCommand("INSERT INTO " + classGlobal.wordsTableName + " (rowid, 词汇) VALUES (40000, '东风')");
+            classBindArray bind = new classBindArray();
+
+            Assert.Equal(new[] { 1, 1, 2 }, bind.BindColumnInt("SELECT 声调 FROM " + classGlobal.rhymeTableName + " ORDER BY rowid"));
+            Assert.Equal(new[] { 40000 }, bind.BindColumnInt("SELECT rowid FROM " + classGlobal.wordsTableName));
         }
 
         [Fact]
         public void BindRowReadsTheFirstRowOneSlotPerColumn()
         {
-            Assert.Equal(new[] { "feng", "1", "风", "常用" },
-                new classBindArray().BindRow("SELECT 拼音, 声调, 汉字, 常用 FROM " + classGlobal.rhymeTableName + " WHERE rowid >= 2 ORDER BY rowid"));
+            string query = "SELECT 拼音, 声调, 汉字, 常用 FROM " + classGlobal.rhymeTableName;
+            classBindArray bind = new classBindArray();
+
+            Assert.Equal(new[] { "feng", "1", "风", "常用" }, bind.BindRow(query + " WHERE rowid >= 2 ORDER BY rowid"));
+            Assert.Equal(new string[4], bind.BindRow(query + " WHERE 汉字 = '无'"));
         }
 
         [Fact]

@@ -49,6 +49,19 @@ namespace tests
         }
 
         [Fact]
+        public void PinYinTableSetsTheAuthorOfOnePoem()
+        {
+            classInsertRecord insert = new classInsertRecord();
+            insert.poetryTable("七言绝句", "唐");
+            insert.poetryTable("五言律诗", "唐");
+            insert.poetryTable("浣溪沙", "宋");
+
+            new classUpdateRecord().pinYinTable("2", "杜甫");
+
+            Assert.Equal(new[,] { { "七言绝句", "" }, { "五言律诗", "杜甫" }, { "浣溪沙", "" } }, All(classGlobal.poetryTableName, "词牌格律,作者"));
+        }
+
+        [Fact]
         public void RhymeNotHFThenRhymeHFRebuildsTheCommonSet()
         {
             classInsertRecord insert = new classInsertRecord();
