@@ -37,6 +37,7 @@ namespace tests
             insert.poetryTable("七言绝句", "宋");
 
             classUpdateRecord update = new classUpdateRecord();
+            update.rhymeNotHF();
             update.rhymeTable("1", "feng", "1", "风");
             update.wordsTable("1", "春风", "名词组");
             update.poemTable("1", "春风又绿江南岸");
