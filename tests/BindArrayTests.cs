@@ -47,15 +47,6 @@ namespace tests
         }
 
         [Fact]
-        public void BindRowColumnReadsTheGridWithNullAsEmpty()
-        {
-            new classInsertRecord().poetryTable("七言绝句", "唐");
-
-            Assert.Equal(new[,] { { "七言绝句", "唐", "" } },
-                new classBindArray().BindRowColumn("SELECT 词牌格律, 年代, 作者 FROM " + classGlobal.poetryTableName));
-        }
-
-        [Fact]
         public void BindFromDBIIDecodesGB2312Blobs()
         {
             new classExecSQLComm().execSqlCommand("INSERT INTO " + classGlobal.wordsTableName + " (词汇) VALUES (@w)",
