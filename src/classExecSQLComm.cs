@@ -20,8 +20,14 @@ namespace chineserhyme
             cmm.CommandText = userSqlStr;
             cmm.Connection = conn;
             conn.Open();
-            cmm.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                cmm.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
         
         
         
@@ -45,8 +51,14 @@ namespace chineserhyme
             if (parameters != null)
                 cmm.Parameters.AddRange(parameters);
             conn.Open();
-            cmm.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                cmm.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
         
         

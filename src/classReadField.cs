@@ -42,14 +42,22 @@ namespace chineserhyme
                 }
             }
             
-            SQLiteDataReader sdr = command.ExecuteReader();
-            while (sdr.Read())
+            SQLiteDataReader sdr = null;
+            try
             {
-                fieldValueStr = sdr[targetFieldName].ToString();
+                sdr = command.ExecuteReader();
+                while (sdr.Read())
+                {
+                    fieldValueStr = sdr[targetFieldName].ToString();
+                }
             }
-            sdr.Close();
-            if (conn.State == ConnectionState.Open)
-                conn.Close();
+            finally
+            {
+                if (sdr != null)
+                    sdr.Close();
+                if (conn.State == ConnectionState.Open)
+                    conn.Close();
+            }
 
             return fieldValueStr;
         
@@ -89,13 +97,22 @@ namespace chineserhyme
             }
 
 
-            SQLiteDataReader sdr = command.ExecuteReader();
-            // COUNT(*) always yields exactly one row, so one Read suffices.
-            sdr.Read();
-            string rowAmount = sdr["ROWAMOUNT"].ToString();
-            sdr.Close();
-            if (conn.State == ConnectionState.Open)
-                conn.Close();
+            SQLiteDataReader sdr = null;
+            string rowAmount;
+            try
+            {
+                sdr = command.ExecuteReader();
+                // COUNT(*) always yields exactly one row, so one Read suffices.
+                sdr.Read();
+                rowAmount = sdr["ROWAMOUNT"].ToString();
+            }
+            finally
+            {
+                if (sdr != null)
+                    sdr.Close();
+                if (conn.State == ConnectionState.Open)
+                    conn.Close();
+            }
             return rowAmount;
         }
     }
