@@ -12,8 +12,7 @@ namespace chineserhyme
         /// </summary>
         public SQLiteConnection sqLiteConn(string userConnStr)
         {
-            SQLiteConnection conn=new SQLiteConnection();
-            conn = new SQLiteConnection(userConnStr);
+            SQLiteConnection conn = new SQLiteConnection(userConnStr);
             return conn;
         }
 
@@ -23,7 +22,6 @@ namespace chineserhyme
         /// </summary>
         public string sqliteConnStr()
         { 
-            SQLiteConnection conn = new SQLiteConnection();
             SQLiteConnectionStringBuilder sqLitBuilders = new SQLiteConnectionStringBuilder();
             //连接文件路径
             string directoryStr = System.IO.Directory.GetCurrentDirectory();
@@ -33,8 +31,6 @@ namespace chineserhyme
 
             string connStr = directoryStr + @"\" + fileName;
             sqLitBuilders.DataSource = connStr;
-            // The connection built here is never used; only the string is returned.
-            conn.ConnectionString = sqLitBuilders.ToString();
             return sqLitBuilders.ToString();
         }
 
@@ -43,7 +39,6 @@ namespace chineserhyme
         /// </summary>
         public string sqliteConnStrExternal()
         {
-            SQLiteConnection conn = new SQLiteConnection();
             SQLiteConnectionStringBuilder sqLitBuilders = new SQLiteConnectionStringBuilder();
             //连接文件路径
             string directoryStr = System.IO.Directory.GetCurrentDirectory();
@@ -53,7 +48,6 @@ namespace chineserhyme
 
             string connStr = directoryStr + @"\" + fileName;
             sqLitBuilders.DataSource = connStr;
-            conn.ConnectionString = sqLitBuilders.ToString();
             return sqLitBuilders.ToString();
         }
     
