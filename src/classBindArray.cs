@@ -51,9 +51,8 @@ namespace chineserhyme
             string[] userArrary = new string[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                byte[] utfByte = new byte[0];
                 // The cast throws if the column is not a blob, for example a text or null value.
-                utfByte = (byte[])dt.Rows[i][0];
+                byte[] utfByte = (byte[])dt.Rows[i][0];
                 // An empty blob leaves that slot null rather than an empty string.
                 if (utfByte.Length > 0)
                     userArrary[i] = System.Text.Encoding.GetEncoding("GB2312").GetString(utfByte, 0, utfByte.Length);

@@ -24,7 +24,6 @@ namespace chineserhyme
             DataTable dt = new DataTable();
             SQLiteDataAdapter da = new SQLiteDataAdapter(userQuery, conn);
             da.Fill(dt);
-            string[] userArrary = new string[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
@@ -51,7 +50,6 @@ namespace chineserhyme
             DataTable dt = new DataTable();
             SQLiteDataAdapter da = new SQLiteDataAdapter(userQuery, conn);
             da.Fill(dt);
-            string[] userArrary = new string[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
