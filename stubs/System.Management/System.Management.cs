@@ -29,12 +29,6 @@ namespace System.Management
         public string QueryString { get; }
     }
 
-    public class ManagementClass
-    {
-        public ManagementClass(string path)
-        { }
-    }
-
     public class ManagementObject
     {
         private readonly string path;
