@@ -25,21 +25,21 @@ namespace chineserhyme
         }
 
         /// <summary>
-        /// Despite its parameter names, this writes the poem content and analysis columns of the
-        /// poetry table, matched on rules and era.
+        /// Writes the poem content and analysis columns of the poetry table, matched on rules and
+        /// era.
         /// </summary>
-        public void poetryTableTone(string oldhz, string oldPy,string tone,string hf)
+        public void poetryTableTone(string poetryRules, string poetryTimes,string poetryContent,string poetryAnalysis)
         {
-            string cmdStr = "UPDATE " + classGlobal.poetryTableName + " SET " + classGlobal.poetryContent + " =@tone," + 
-                classGlobal.poetryAnalysis+" =@hf WHERE "+ classGlobal.poetryRules + " = @oldhz AND "+
-                classGlobal.poetryTimes + " = @oldPy";
+            string cmdStr = "UPDATE " + classGlobal.poetryTableName + " SET " + classGlobal.poetryContent + " =@poetryContent," + 
+                classGlobal.poetryAnalysis+" =@poetryAnalysis WHERE "+ classGlobal.poetryRules + " = @poetryRules AND "+
+                classGlobal.poetryTimes + " = @poetryTimes";
 
                 classExecSQLComm excedMM = new classExecSQLComm();
             excedMM.execSqlCommand(cmdStr,
-                new SQLiteParameter("@tone", tone),
-                new SQLiteParameter("@hf", hf),
-                new SQLiteParameter("@oldhz", oldhz),
-                new SQLiteParameter("@oldPy", oldPy));  
+                new SQLiteParameter("@poetryContent", poetryContent),
+                new SQLiteParameter("@poetryAnalysis", poetryAnalysis),
+                new SQLiteParameter("@poetryRules", poetryRules),
+                new SQLiteParameter("@poetryTimes", poetryTimes));  
         
         }
 
