@@ -21,6 +21,7 @@ namespace chineserhyme
         /// </summary>
         public string GetDiskVolumeSerialNumber()
         {
+            ManagementClass mClass = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObject mObject = new ManagementObject("win32_logicaldisk.deviceid=\"c:\"");
 
             //WMI 的c 盘符获取方法

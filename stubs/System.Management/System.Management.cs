@@ -29,6 +29,12 @@ namespace System.Management
         public string QueryString { get; }
     }
 
+    public class ManagementClass
+    {
+        public ManagementClass(string path)
+        { }
+    }
+
     public class ManagementObject
     {
         private readonly string path;
